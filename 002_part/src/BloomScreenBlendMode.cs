@@ -1,0 +1,9 @@
+/// <summary>
+/// Screen is 0, so an unset field selects Screen.
+/// </summary>
+[System.Serializable]
+public enum BloomScreenBlendMode
+{
+Screen = 0,
+Add = 1,
+}

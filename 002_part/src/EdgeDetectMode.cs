@@ -1,0 +1,12 @@
+/// <summary>
+/// Serialized as 0 to 4; renumbering would change saved selections.
+/// </summary>
+[System.Serializable]
+public enum EdgeDetectMode
+{
+TriangleDepthNormals = 0,
+RobertsCrossDepthNormals = 1,
+SobelDepth = 2,
+SobelDepthThin = 3,
+TriangleLuminance = 4,
+}

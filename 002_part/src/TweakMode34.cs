@@ -1,0 +1,9 @@
+/// <summary>
+/// Basic is 0 and therefore the default for new fields.
+/// </summary>
+[System.Serializable]
+public enum TweakMode34
+{
+Basic = 0,
+Complex = 1,
+}
