@@ -228,6 +228,7 @@ public class scr_energy : MonoBehaviour
 				global.energies[global.energy_stored]=transform; //Set the position in energy inventory to this one
 				energy_number=global.energy_stored; //Notify this of the number in the inventory
 				global.energy_stored++; //Increase number of entries in the inventory
+				global.energies_placed=0; //No energy is left placed, so the next one placed starts a new form
 				phase=1; //Enter inventory phase
 				transform.parent=null; //Reparent
 			}
