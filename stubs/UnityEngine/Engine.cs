@@ -146,7 +146,7 @@ namespace UnityEngine
 		public static int height = 600;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Stationary, Ended, Canceled }
 
 	public struct Touch
 	{
