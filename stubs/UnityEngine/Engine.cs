@@ -189,8 +189,8 @@ namespace UnityEngine
 				{
 					keys = new Dictionary<string, int>();
 					if (File.Exists(file))
-						foreach (var line in File.ReadAllLines(file))
-							keys[line.Split('=')[0]] = int.Parse(line.Split('=')[1]);
+						foreach (var pair in File.ReadAllLines(file).Select(line => line.Split('=')))
+							keys[pair[0]] = int.Parse(pair[1]);
 				}
 				return keys;
 			}
