@@ -48,7 +48,7 @@ public class EnergyTests
 		var path = form.GetComponent<PolygonCollider2D>().points;
 		AssertAt(orbs[2].localPosition, path[0]);
 		AssertAt(orbs[1].localPosition, path[1]);
-		AssertAt(path[1] + new Vector2(0.1f, 0), path[2]);
+		AssertAt(path[1] + new Vector2(path[0].y - path[1].y, path[1].x - path[0].x).normalized * 0.1f, path[2]);
 		var mesh = form.GetComponent<MeshFilter>().mesh;
 		Assert.Equal(path.Select(p => (p.x, p.y)), mesh.vertices.Select(v => (v.x, v.y)));
 		Assert.Equal(new[] { 0, 1, 2 }, mesh.triangles.OrderBy(i => i));

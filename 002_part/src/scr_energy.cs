@@ -192,8 +192,9 @@ public class scr_energy : MonoBehaviour
 				//Fix issue with 2 points for collider
 				if(global.energies_placed==2)
 				{
-					// For points (0,0) and (1,0) this adds (1.1,0).
-					points[2]=points[1]+new Vector2(0.1f,0); //Duplicate point 1, just make it really really close to 1 point (but NOT the same point)
+					// 0.1 off point 1, square to the line through both, so the three never lie on one line.
+					// For points (0,0) and (1,0) this adds (1,0.1).
+					points[2]=points[1]+new Vector2(points[0].y-points[1].y,points[1].x-points[0].x).normalized*0.1f; //Duplicate point 1, just make it really really close to 1 point (but NOT the same point)
 				}
 				
 				col.SetPath(0,points); //Set path of the collider

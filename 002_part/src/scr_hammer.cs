@@ -44,7 +44,7 @@ public class scr_hammer : MonoBehaviour //Throw up contact points!
 			audio.Play();
 			
 			//Create 'Hit' effect
-			Instantiate(hammer_hit,collision.contacts[0].point+(Vector2)Vector3.forward*0.1f,Quaternion.identity);
+			Instantiate(hammer_hit,(Vector3)collision.contacts[0].point+Vector3.forward*0.1f,Quaternion.identity);
 		}
 	}
 	

@@ -155,6 +155,7 @@ public class scr_player : MonoBehaviour
 			{
 				pref_gfx.animation.Blend("jump_up",0,0.2f);
 				pref_gfx.animation.CrossFade("land",0.1f);
+				prev_animtime=0; //The next airborne stretch starts its flap afresh
 			}
 			grounded=true;
 			pref_grounded_parts.particleSystem.emissionRate=8;
@@ -245,7 +246,7 @@ public class scr_player : MonoBehaviour
 		if(!grounded)
 		{
 			// Rising at 5 gives time 0; falling at -5 gives 1. It never goes back within one
-			// airborne stretch, and a jump resets it.
+			// airborne stretch; a jump or a landing resets it.
 			pref_gfx.animation["jump_up"].normalizedTime=0.5f-rigidbody2D.velocity.y/10; //No intereference from 'Update()'
 			if(pref_gfx.animation["jump_up"].normalizedTime<prev_animtime) //Don't let the flap go back
 				pref_gfx.animation["jump_up"].normalizedTime=prev_animtime;

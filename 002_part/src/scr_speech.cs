@@ -12,8 +12,8 @@ public class scr_speech : MonoBehaviour
 	
 	public void Start()
 	{
-		// Both calls drive one source; PlayDelayed schedules it time seconds later.
-		audio.Play();
+		// Plays now and again time seconds later. A one-shot is not cut off by PlayDelayed.
+		audio.PlayOneShot(audio.clip);
 		audio.PlayDelayed(time);
 	}
 	

@@ -29,6 +29,11 @@ namespace UnityEngine
 			System.Console.WriteLine(Time.time.ToString("0.00", CultureInfo.InvariantCulture) + " sound: " + name);
 		}
 
+		public void PlayOneShot(AudioClip clip)
+		{
+			Play();
+		}
+
 		public void PlayDelayed(float delay)
 		{
 			Engine.StartCoroutine(Delayed(delay), this);
