@@ -48,7 +48,8 @@ public class EnergyTests
 		var path = form.GetComponent<PolygonCollider2D>().points;
 		AssertAt(orbs[2].localPosition, path[0]);
 		AssertAt(orbs[1].localPosition, path[1]);
-		AssertAt(path[1] + new Vector2(path[0].y - path[1].y, path[1].x - path[0].x).normalized * 0.1f, path[2]);
+		// The clicks are (100, 50) apart, so the third point is 0.1 off along (-1, 2) / √5.
+		AssertAt(path[1] + new Vector2(-0.0447f, 0.0894f), path[2]);
 		var mesh = form.GetComponent<MeshFilter>().mesh;
 		Assert.Equal(path.Select(p => (p.x, p.y)), mesh.vertices.Select(v => (v.x, v.y)));
 		Assert.Equal(new[] { 0, 1, 2 }, mesh.triangles.OrderBy(i => i));
