@@ -164,16 +164,16 @@ public class scr_energy : MonoBehaviour
 			if(energies_placed>1&&global.form_created==false) //If there are more than one energies in this form, create collision and item
 			{
 				// 0.01 further in z puts the form just behind the orbs.
-				var joob=(Transform)Instantiate(pref_energy_form,transform.position+new Vector3(0,0,0.01f) ,Quaternion.identity);
+				var form=(Transform)Instantiate(pref_energy_form,transform.position+new Vector3(0,0,0.01f) ,Quaternion.identity);
 				
 				// Reparenting first makes the localPosition values below relative to the form.
 				for(var i=0;i<global.energies_placed;i++)
 				{
 					if(global.energies_placing[i]) //Check for placed energy
-						global.energies_placing[i].parent=joob.transform; //Set parent for all placed pieces of energy
+						global.energies_placing[i].parent=form.transform; //Set parent for all placed pieces of energy
 				}
 				
-				var col=(PolygonCollider2D)joob.GetComponent("PolygonCollider2D");
+				var col=(PolygonCollider2D)form.GetComponent("PolygonCollider2D");
 				
 				var numPoints=global.energies_placed;
 				// The collider path and the triangulation need at least 3 points, so a 2-orb form
@@ -219,9 +219,9 @@ public class scr_energy : MonoBehaviour
 				
 				mesh.triangles=indices;
 				
-				var bah = (MeshFilter)joob.GetComponent("MeshFilter");
+				var filter = (MeshFilter)form.GetComponent("MeshFilter");
 				
-				bah.mesh=mesh;
+				filter.mesh=mesh;
 			}
 			else if(global.prev_energy_placed==transform&&global.form_created==false) //If there is only one energy placed, move back
 			{
