@@ -35,14 +35,14 @@ public class master_play : MonoBehaviour {
 	/// <summary>
 	/// The last stretch index seen, kept only so a change is printed once rather than every frame.
 	/// </summary>
-	private int temp;
+	private int printed_stretch;
 
 
 	// Use this for initialization
 	void Start () {	
 		// With no saved progress the default is 1, the first stretch.
-		temp=PlayerPrefs.GetInt ("GameObject",1);
-		print (temp) ;
+		printed_stretch=PlayerPrefs.GetInt ("GameObject",1);
+		print (printed_stretch) ;
 
 		// Find only returns active objects, so every "GameN" root must start active in the scene.
 		// Otherwise the field stays null and the SetActive calls below throw.
@@ -474,11 +474,11 @@ public class master_play : MonoBehaviour {
 
 
 
-		// Logs only on a change. temp is not used to skip the switch below, which still runs every
-		// frame.
-		if (temp!=PlayerPrefs.GetInt ("GameObject",1)) {
-			temp = PlayerPrefs.GetInt ("GameObject",1);
-			print (temp) ;
+		// Logs only on a change. printed_stretch is not used to skip the switch below, which still runs
+		// every frame.
+		if (printed_stretch!=PlayerPrefs.GetInt ("GameObject",1)) {
+			printed_stretch = PlayerPrefs.GetInt ("GameObject",1);
+			print (printed_stretch) ;
 		}
 
 		// Re-applies the active set every frame from the value just stored, so a crossed boundary
