@@ -22,8 +22,8 @@ public class scr_flip_normals : MonoBehaviour
 		if(global.player_left&&!flipped)
 		{
 			var tangents = new Vector4[4];
-			for(var temp=0;temp<4;temp++)
-			    tangents[temp]=new Vector4(-1,0,0,1);
+			for(var i=0;i<4;i++)
+			    tangents[i]=new Vector4(-1,0,0,1);
 			flipped=true;
 			meshy.tangents=tangents;
 		}
@@ -31,8 +31,8 @@ public class scr_flip_normals : MonoBehaviour
 		if(!global.player_left&&flipped)
 		{
 			var tangents = new Vector4[4];
-			for(var temp=0;temp<4;temp++)
-			    tangents[temp]=new Vector4(-1,0,0,-1);
+			for(var i=0;i<4;i++)
+			    tangents[i]=new Vector4(-1,0,0,-1);
 			flipped=false;
 			meshy.tangents=tangents;
 		}
